@@ -1,34 +1,15 @@
-// Stand-in for the spreadsheet library that the sample imports: the style of a range, on NPOI.
-using NPOI.SS.Util;
-
+// Stand-in for the spreadsheet library that the sample imports: the style of a range.
 namespace SmartXLS
 {
 	/// <summary>
-	/// The style of the range that was selected when it was taken.
+	/// A range style, taken with WorkBook.getRangeStyle; what is changed on it applies once it is
+	/// set back with WorkBook.setRangeStyle.
 	/// </summary>
 	public class RangeStyle
 	{
-		private readonly WorkBook book;
-		private readonly CellRangeAddress range;
-		private string customFormat;
-
-		internal RangeStyle(WorkBook book, CellRangeAddress range)
-		{
-			this.book = book;
-			this.range = range;
-		}
-
 		/// <summary>
 		/// Number format of every cell of the range.
 		/// </summary>
-		public string CustomFormat
-		{
-			get { return customFormat; }
-			set
-			{
-				customFormat = value;
-				book.setFormat(range, value);
-			}
-		}
+		public string CustomFormat { get; set; }
 	}
 }

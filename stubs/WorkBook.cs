@@ -60,19 +60,22 @@ namespace SmartXLS
 		}
 
 		/// <summary>
-		/// The style of the current selection: what is set on it applies to that selection.
+		/// A style for the current selection, with nothing set on it yet.
 		/// </summary>
 		public RangeStyle getRangeStyle()
 		{
-			return new RangeStyle(this, selection);
+			return new RangeStyle();
 		}
 
-		internal void setFormat(CellRangeAddress range, string format)
+		/// <summary>
+		/// Applies the style to every cell of the current selection.
+		/// </summary>
+		public void setRangeStyle(RangeStyle rangeStyle)
 		{
 			ICellStyle style = book.CreateCellStyle();
-			style.DataFormat = book.CreateDataFormat().GetFormat(format);
-			for (int row = range.FirstRow; row <= range.LastRow; row++)
-				for (int col = range.FirstColumn; col <= range.LastColumn; col++)
+			style.DataFormat = book.CreateDataFormat().GetFormat(rangeStyle.CustomFormat);
+			for (int row = selection.FirstRow; row <= selection.LastRow; row++)
+				for (int col = selection.FirstColumn; col <= selection.LastColumn; col++)
 					Cell(row, col).CellStyle = style;
 		}
 

@@ -1327,6 +1327,7 @@ namespace SmartXLSExplorer
                     // Two sections, positive;negative. The negative section has no minus sign, so
                     // -65000 would show as $65,000.00 in red.
                     rs.CustomFormat = "$#,##0.00;[Red]$#,##0.00";
+                    book.setRangeStyle(rs);
                     // Computes every formula, the volatile ones included, so the saved file
                     // carries current results. It must stay after the last cell is written.
                     book.recalc();
