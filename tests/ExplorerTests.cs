@@ -30,27 +30,27 @@ namespace SmartXLSExplorer.Tests
 		}
 
 		/// <summary>
-		/// Clicks View on the sample and answers No to the prompt; tells whether the prompt was shown.
+		/// Clicks View on the sample and answers No to the message box it shows; returns the box's
+		/// caption.
 		/// </summary>
-		private static bool ClickViewAnswerNo()
+		private static string ClickViewAnswerNo()
 		{
-			bool prompted = false;
+			string caption = null;
 			using (Timer timer = new Timer())
 			{
 				timer.Interval = 100;
 				timer.Tick += delegate
 				{
 					foreach (Form form in Application.OpenForms.Cast<Form>().ToList())
-						if (form.Text == "Workbook has been created")
-						{
-							prompted = true;
-							form.DialogResult = DialogResult.No;
-						}
+					{
+						caption = form.Text;
+						form.DialogResult = DialogResult.No;
+					}
 				};
 				timer.Start();
 				new FormulaTestSample().buttonView_Click(null, EventArgs.Empty);
 			}
-			return prompted;
+			return caption;
 		}
 
 		/// <summary>
@@ -67,7 +67,7 @@ namespace SmartXLSExplorer.Tests
 		[Fact]
 		public void ViewWritesTheWorkbook()
 		{
-			Assert.True(ClickViewAnswerNo());
+			Assert.Equal("Workbook has been created", ClickViewAnswerNo());
 			ISheet sheet;
 			using (FileStream stream = File.OpenRead("Sample.xls"))
 				sheet = new HSSFWorkbook(stream).GetSheetAt(0);
@@ -93,7 +93,7 @@ namespace SmartXLSExplorer.Tests
 		}
 
 		[Fact]
-		public void ViewWritesAFailureToStandardErrorAndStillPrompts()
+		public void ViewShowsAFailureAndDoesNotPrompt()
 		{
 			Directory.CreateDirectory("Sample.xls");
 			StringWriter error = new StringWriter();
@@ -101,7 +101,7 @@ namespace SmartXLSExplorer.Tests
 			Console.SetError(error);
 			try
 			{
-				Assert.True(ClickViewAnswerNo());
+				Assert.Equal("Workbook has not been created", ClickViewAnswerNo());
 			}
 			finally
 			{

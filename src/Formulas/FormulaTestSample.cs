@@ -34,8 +34,8 @@ namespace SmartXLSExplorer
 		public override void buttonView_Click(object sender, EventArgs e)
 		{
             {
-                // Any exception while building or saving is only written to standard error. The
-                // view prompt after this block is shown either way.
+                // Any exception while building or saving is written to standard error and shown to
+                // the user, and the view prompt after this block is then not shown.
                 try
                 {
                     // Builds one sheet. Column B holds each function as a live formula and column
@@ -1339,6 +1339,9 @@ namespace SmartXLSExplorer
                 catch (Exception ex)
                 {
                     Console.Error.WriteLine(ex);
+                    MessageBox.Show(ex.Message, "Workbook has not been created",
+                        System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Error);
+                    return;
                 }
             }
 			// ask for viewing the workbook
