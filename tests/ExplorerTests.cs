@@ -86,6 +86,10 @@ namespace SmartXLSExplorer.Tests
 			Assert.Equal("ACCRINT(DATE(8,9,12),DATE(8,9,30),DATE(8,12,15),0.2,1000,1,1)", accrint.CellFormula);
 			Assert.True(sheet.ForceFormulaRecalculation);
 
+			// XIRR and XNPV read a date in G2:G5 beside each income in E2:E5.
+			for (int row = 1; row <= 4; row++)
+				Assert.Equal(CellType.Numeric, sheet.GetRow(row).GetCell(6).CellType);
+
 			// E1:F5 in the currency format, the criteria below it not.
 			Assert.Equal("$#,##0.00;[Red]$#,##0.00", sheet.GetRow(0).GetCell(4).CellStyle.GetDataFormatString());
 			Assert.Equal("$#,##0.00;[Red]$#,##0.00", sheet.GetRow(4).GetCell(5).CellStyle.GetDataFormatString());

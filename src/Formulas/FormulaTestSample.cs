@@ -39,9 +39,9 @@ namespace SmartXLSExplorer
                 try
                 {
                     // Builds one sheet. Column B holds each function as a live formula and column
-                    // C holds the same string as text, under headers in row 0. Columns D to F,
-                    // rows 0 to 6, hold an employee table and criteria cells that many of the
-                    // formulas read. The file is then saved, and the user is asked whether to open
+                    // C holds the same string as text, under headers in row 0. Columns D to G,
+                    // rows 0 to 6, hold an employee table, dated in G, and criteria cells that
+                    // many of the formulas read. The file is then saved, and the user is asked whether to open
                     // it.
                     WorkBook book = new WorkBook();
                     int row = 0;
@@ -1310,6 +1310,14 @@ namespace SmartXLSExplorer
                     book.setNumber(2, 5, 25000);
                     book.setNumber(3, 5, 30000);
                     book.setNumber(4, 5, 27000);
+
+                    // G2:G5 date the incomes in E2:E5 as cash flows for XIRR and XNPV: the
+                    // serials of 1 Jan 2008, 2009, 2010 and 2011.
+                    book.setText(0, 6, "Date");
+                    book.setNumber(1, 6, 39448);
+                    book.setNumber(2, 6, 39814);
+                    book.setNumber(3, 6, 40179);
+                    book.setNumber(4, 6, 40544);
 
                     // Criteria block E6:E7: a field name above a condition. Both blocks name
                     // Income, so F6:F7 also filters on Income, not Salary.
