@@ -41,8 +41,8 @@ namespace SmartXLSExplorer
                     // Builds one sheet. Column B holds each function as a live formula and column
                     // C holds the same string as text, under headers in row 0. Columns D to G,
                     // rows 0 to 6, hold an employee table, dated in G, and criteria cells that
-                    // many of the formulas read. The file is then saved, and the user is asked whether to open
-                    // it.
+                    // many of the formulas read. The file is then saved, and the user is asked
+                    // whether to open it.
                     WorkBook book = new WorkBook();
                     int row = 0;
                     // Widths are in 1/256 of a character, the BIFF convention: 2560 is 10
